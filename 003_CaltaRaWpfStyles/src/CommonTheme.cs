@@ -1,0 +1,5 @@
+namespace CaltaRa.Wpf.Styles;
+
+internal class CommonTheme : IThemeResources
+{
+}

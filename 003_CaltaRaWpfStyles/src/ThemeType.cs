@@ -1,0 +1,7 @@
+namespace CaltaRa.Wpf.Styles;
+
+internal enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,6 @@
+namespace CaltaRa.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

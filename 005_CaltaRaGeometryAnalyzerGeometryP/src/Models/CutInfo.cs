@@ -1,0 +1,6 @@
+namespace CaltaRa.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CaltaRa.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

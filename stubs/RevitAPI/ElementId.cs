@@ -1,0 +1,40 @@
+// Stand-in for Autodesk.Revit.DB.ElementId (RevitAPI): an element's integer id, compared by value.
+namespace Autodesk.Revit.DB
+{
+    public class ElementId
+    {
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
+
+        public ElementId(int id)
+        {
+            IntegerValue = id;
+        }
+
+        public int IntegerValue { get; }
+
+        public override bool Equals(object obj)
+        {
+            return obj is ElementId other && other.IntegerValue == IntegerValue;
+        }
+
+        public override int GetHashCode()
+        {
+            return IntegerValue;
+        }
+
+        public override string ToString()
+        {
+            return IntegerValue.ToString();
+        }
+
+        public static bool operator ==(ElementId a, ElementId b)
+        {
+            return ReferenceEquals(a, b) || (a is object && a.Equals(b));
+        }
+
+        public static bool operator !=(ElementId a, ElementId b)
+        {
+            return !(a == b);
+        }
+    }
+}
