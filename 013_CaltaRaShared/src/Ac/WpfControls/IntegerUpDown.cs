@@ -1,0 +1,12 @@
+namespace Ac.WpfControls
+{
+    /// <summary>
+    /// Constructed by the preloader only, so that this assembly loads early.
+    /// </summary>
+    public class IntegerUpDown
+    {
+        public IntegerUpDown()
+        {
+        }
+    }
+}

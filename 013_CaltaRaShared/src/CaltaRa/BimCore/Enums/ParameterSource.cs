@@ -1,0 +1,7 @@
+namespace CaltaRa.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Shared
+    }
+}

@@ -1,0 +1,7 @@
+namespace CaltaRa.CommonControls.UI
+{
+    public enum UserProficiencyLevel
+    {
+        Beginner
+    }
+}

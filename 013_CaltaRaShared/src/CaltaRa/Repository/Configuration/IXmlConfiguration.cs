@@ -1,0 +1,9 @@
+namespace CaltaRa.Repository.Configuration
+{
+    /// <summary>
+    /// A configuration kept as XML.
+    /// </summary>
+    public interface IXmlConfiguration
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CaltaRa.SplitExtentions
+{
+    /// <summary>
+    /// Settings for splitting parts.
+    /// </summary>
+    public class SplitSettings
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace CaltaRa.Wpf.Controls
+{
+    /// <summary>
+    /// Constructed by the preloader only, so that this assembly loads early.
+    /// </summary>
+    public class Preload
+    {
+        public Preload()
+        {
+        }
+    }
+}
