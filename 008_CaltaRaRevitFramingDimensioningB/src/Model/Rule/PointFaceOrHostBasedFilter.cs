@@ -1,0 +1,9 @@
+namespace CaltaRa.Revit.FramingDimensioning.BusinessLogic.Model.Rule
+{
+    public enum PointFaceOrHostBasedFilter
+    {
+        All,
+        OnlyFaceBased,
+        OnlyHosted
+    }
+}
