@@ -54,7 +54,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 
 		private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
 	"pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-	"WindowFraming", "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+	"WindowFraming", "WindowFraming");
 		private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
 	"pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
 	"DoorFraming", "DoorFraming");

@@ -1,6 +1,5 @@
 using CaltaRa.Revent.DimensionProcessor.DynamicDimensions;
 using CaltaRa.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
-using CaltaRa.Revit.SmartAssemblies.DimensionSystem.AddedGeometry.DimensionComments.TextNotesFor3D;
 using CaltaRa.Revit.SmartTags.Tags.Mapper.DimensioningTypeMap;
 using CaltaRa.WorkshopDrawings.TextNote.Persistance;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using CaltaRa.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.XPath;

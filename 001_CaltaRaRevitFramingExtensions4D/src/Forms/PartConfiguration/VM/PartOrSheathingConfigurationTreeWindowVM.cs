@@ -8,7 +8,6 @@ using CaltaRa.Repository.Configuration;
 using CaltaRa.SplitExtentions;
 using CaltaRa.Utilities.ErrorLogUtils;
 using CaltaRa.Revit.FramingExtensions4D.Classes.Utils;
-using CaltaRa.Revit.FramingExtensions4D.Forms.Attributes;
 using CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;

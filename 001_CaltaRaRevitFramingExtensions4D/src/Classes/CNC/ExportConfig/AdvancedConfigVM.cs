@@ -1,0 +1,10 @@
+namespace CaltaRa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    /// <summary>
+    /// The advanced CNC export configuration that the CNC tabs refresh their images from. No member
+    /// of it is read by the code.
+    /// </summary>
+    public class AdvancedConfigVM
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using CaltaRa.Revit.FramingExtensions4D.Classes.WorkShop;
+using CaltaRa.Revit.SmartAssemblies.TMP;
+using Xunit;
+
+namespace Tests.SmartAssembliesTMP
+{
+    public class ViewTypeAbstarctUtilitiesTests
+    {
+        [Fact]
+        public void GroupsEveryAssemblyViewByOrientation()
+        {
+            var expected = new Dictionary<RevitAssemblyViewType, ViewTypeAbstarct>
+            {
+                [RevitAssemblyViewType.FrontPanel] = ViewTypeAbstarct.FrontBack,
+                [RevitAssemblyViewType.BackPanel] = ViewTypeAbstarct.FrontBack,
+                [RevitAssemblyViewType.DetailSectionA] = ViewTypeAbstarct.FrontBack,
+                [RevitAssemblyViewType.LeftPanel] = ViewTypeAbstarct.LeftRight,
+                [RevitAssemblyViewType.RightPanel] = ViewTypeAbstarct.LeftRight,
+                [RevitAssemblyViewType.DetailSectionB] = ViewTypeAbstarct.LeftRight,
+                [RevitAssemblyViewType.TopPanel] = ViewTypeAbstarct.TopBottom,
+                [RevitAssemblyViewType.BottomPanel] = ViewTypeAbstarct.TopBottom,
+                [RevitAssemblyViewType.PlanDetail] = ViewTypeAbstarct.TopBottom
+            };
+
+            foreach (RevitAssemblyViewType viewType in Enum.GetValues(typeof(RevitAssemblyViewType)))
+            {
+                Assert.Equal(expected[viewType], ViewTypeAbstarctUtilities.GetViewPosition(viewType));
+            }
+        }
+    }
+}
