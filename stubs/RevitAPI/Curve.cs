@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         public abstract XYZ GetEndPoint(int index);
 
-        public double Length => GetEndPoint(0).DistanceTo(GetEndPoint(1));
-
         /// <summary>
         /// A reference to one end of the curve, at that end's point.
         /// </summary>

@@ -46,11 +46,6 @@ namespace Autodesk.Revit.DB
             return End(TransactionStatus.RolledBack);
         }
 
-        public TransactionStatus GetStatus()
-        {
-            return _status;
-        }
-
         public void Dispose()
         {
             if (_status == TransactionStatus.Started)

@@ -28,11 +28,6 @@ namespace Autodesk.Revit.DB
                 && Math.Abs(Z - source.Z) <= Tolerance;
         }
 
-        public double DistanceTo(XYZ source)
-        {
-            return Subtract(source).GetLength();
-        }
-
         public XYZ Subtract(XYZ source)
         {
             return new XYZ(X - source.X, Y - source.Y, Z - source.Z);
