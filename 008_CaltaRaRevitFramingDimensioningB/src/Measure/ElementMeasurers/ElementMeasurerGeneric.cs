@@ -31,7 +31,7 @@ namespace CaltaRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
         public Dimensioner Dimensioner { get; }
 
         /// <summary>
-        /// Dimensions the element in the given view, else in the provider's view, else in the active
+        /// Dimensions the element in the provider's view, else in the given view, else in the active
         /// view. An element without a location curve gives an empty list.
         /// </summary>
         public IList<Dimension> MeasureElement(Element element, ElementMeasureRule rule, View view)
@@ -42,7 +42,7 @@ namespace CaltaRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
                 return dimensions;
             }
 
-            View targetView = view ?? _viewProvider?.Provide() ?? _uiDoc.ActiveView;
+            View targetView = _viewProvider?.Provide() ?? view ?? _uiDoc.ActiveView;
             Curve curve = locationCurve.Curve;
             Line line = Line.CreateBound(curve.GetEndPoint(0), curve.GetEndPoint(1));
             dimensions.Add(Dimensioner.CreateDimension(targetView, line, curve.GetEndPointReference(0), curve.GetEndPointReference(1)));

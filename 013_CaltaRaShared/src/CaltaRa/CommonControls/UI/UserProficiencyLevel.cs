@@ -2,6 +2,7 @@ namespace CaltaRa.CommonControls.UI
 {
     public enum UserProficiencyLevel
     {
-        Beginner
+        Beginner,
+        Advanced
     }
 }
