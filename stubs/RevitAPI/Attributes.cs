@@ -6,8 +6,7 @@ namespace Autodesk.Revit.Attributes
 {
     public enum TransactionMode
     {
-        Manual = 1,
-        ReadOnly = 2
+        Manual = 1
     }
 
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]

@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public Parameter AddParameter(string name, StorageType storageType, bool isReadOnly = false)
         {
-            var parameter = new Parameter(this, name, storageType, isReadOnly);
+            var parameter = new Parameter(this, storageType, isReadOnly);
             _parameters[name] = parameter;
             return parameter;
         }
@@ -46,11 +46,12 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// The stand-in renders no previews, so every type answers as one without a preview.
+        /// The stand-in renders no previews, so every type answers with a blank image of the asked
+        /// size.
         /// </summary>
         public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size)
         {
-            return null;
+            return new System.Drawing.Bitmap(size.Width, size.Height);
         }
     }
 
@@ -63,10 +64,7 @@ namespace Autodesk.Revit.DB
 
     public enum WallKind
     {
-        Unknown = -1,
-        Basic = 0,
-        Curtain = 1,
-        Stacked = 2
+        Curtain = 1
     }
 
     public class WallType : HostObjAttributes

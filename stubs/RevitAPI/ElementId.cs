@@ -24,15 +24,5 @@ namespace Autodesk.Revit.DB
         {
             return IntegerValue.ToString();
         }
-
-        public static bool operator ==(ElementId a, ElementId b)
-        {
-            return ReferenceEquals(a, b) || (a is object && a.Equals(b));
-        }
-
-        public static bool operator !=(ElementId a, ElementId b)
-        {
-            return !(a == b);
-        }
     }
 }

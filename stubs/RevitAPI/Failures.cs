@@ -15,18 +15,14 @@ namespace Autodesk.Revit.DB
     public enum FailureProcessingResult
     {
         Continue = 0,
-        ProceedWithCommit = 1,
-        WaitForUserInput = 2,
         ProceedWithRollBack = 3
     }
 
     public enum FailureResolutionType
     {
-        Invalid = -1,
         Default = 0,
         DeleteElements = 1,
-        FixElements = 2,
-        DetachElements = 3
+        FixElements = 2
     }
 
     /// <summary>

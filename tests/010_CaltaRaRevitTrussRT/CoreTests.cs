@@ -56,8 +56,8 @@ namespace Tests.TrussRT
 
             Assert.Equal(1, first.LookupParameter("Auto").AsInteger());
             Assert.Equal("Scissor", first.LookupParameter("Truss Mode").AsString());
-            Assert.False(second.LookupParameter("Truss Mode").HasValue);
-            Assert.False(other.LookupParameter("Truss Mode").HasValue);
+            Assert.Null(second.LookupParameter("Truss Mode").AsString());
+            Assert.Null(other.LookupParameter("Truss Mode").AsString());
         }
 
         [Fact]
@@ -69,8 +69,8 @@ namespace Tests.TrussRT
             var output = Run(doc, other, new View(doc, "Level 1"));
 
             Assert.Contains("No 3D grid is selected", output);
-            Assert.False(other.LookupParameter("Auto").HasValue);
-            Assert.False(other.LookupParameter("Truss Mode").HasValue);
+            Assert.Equal(0, other.LookupParameter("Auto").AsInteger());
+            Assert.Null(other.LookupParameter("Truss Mode").AsString());
         }
     }
 }
