@@ -101,7 +101,8 @@ namespace Example
         }
 
         /// <summary>
-        /// The add-in's own form, so that its controls are translated from this assembly.
+        /// A form of the smart browser's caller: its controls are translated from the caller's
+        /// assembly, this one.
         /// </summary>
         private class BrowserForm : WinForms.Form
         {

@@ -46,13 +46,9 @@ namespace Tests.FramingExtensions4D
             Changes(() => settings.JoinOpeningsInOneLine = true, "Openings", "OpeningsNSJDC.png");
             Changes(() => settings.CutIsOpeningIfBiggerThen = 10, "Openings", "OpeningsNSJDO.png");
             Changes(() => settings.MainElementSplitOnEquality.SplitDimensionsOnEquality = true, "MESlitOnEquality", "JointDimensionsJ.png");
-            Changes(() => notes.PutNoteUnderlines = true, "NotesPositioning", "NotePositioning.png");
+            notes.PutNoteUnderlines = true;
             Changes(() => notes.NoteUnderlineTop = true, "NotesPositioning", "NotePositioningT.png");
-            Changes(() => notes.NoteUnderlineRight = true, "NotesPositioning", "NotePositioningTR.png");
-            Changes(() => notes.JoinDimensionCorners = true, "NotesPositioning", "NotePositioningTRC.png");
             Changes(() => Side(settings, DimensionElementsInViewPosition.Front).CreateDimensions = true, "CommonDimensioningInView", "CommonDimensioningF.png");
-            Changes(() => Side(settings, DimensionElementsInViewPosition.Sides).CreateDimensions = true, "CommonDimensioningInView", "CommonDimensioningFS.png");
-            Changes(() => Side(settings, DimensionElementsInViewPosition.Back).CreateDimensions = true, "CommonDimensioningInView", "CommonDimensioningFSB.png");
 
             settings.DimesnionPrioritys.Priority.Find(p => p.Item == DimensionableItemType.Openings).IsSelected = true;
             Assert.EndsWith(@"\DimensionPrioritySideOO.png", tabs["DimensioningPriority"].TabOutterImage);

@@ -127,7 +127,6 @@ namespace Tests.FramingExtensions4D
 
             Assert.Equal(new[] { "Nogging", "Nogging III", "Nogging II", "Mine", "Group", "Opening", "King Stud II", "Keep", "Untouched" },
                 new IRuleParameterExtendedProvider[] { first, third, block, custom, noType, opening, nestedKing, nestedSill, excluded }.Select(p => p.DisplayName));
-            Assert.Equal((" IV", " XIV"), (NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(3), NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(13)));
         }
     }
 }

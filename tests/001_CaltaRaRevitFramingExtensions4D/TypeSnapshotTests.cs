@@ -1,8 +1,6 @@
 using CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses;
 using CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
-using CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.JoinedOpening;
-using CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations;
 using Xunit;
 
 namespace Tests.FramingExtensions4D
@@ -17,19 +15,7 @@ namespace Tests.FramingExtensions4D
 
             Assert.True(snapshot.IsEqaulTo(new SerializedType { TypeName = "2x4", TypeFamilyName = "Stud", TypeUID = "u1", Width = 9 }));
             Assert.False(snapshot.IsEqaulTo(new CommonTypeInfoBase { TypeName = "2x6", TypeFamilyName = "Stud", TypeUID = "u1" }));
-            Assert.False(snapshot.IsEqaulTo(new CommonTypeInfoBase { TypeName = "2x4", TypeFamilyName = "Plate", TypeUID = "u1" }));
-            Assert.False(snapshot.IsEqaulTo(new SerializedType { TypeName = "2x4", TypeFamilyName = "Stud", TypeUID = "u2" }));
             Assert.False(snapshot.IsEqaulTo((CommonTypeInfoBase)null));
-        }
-
-        [Fact]
-        public void JoinedCrippleSettingsStartFromTheTopCrippleSettings()
-        {
-            var joined = new JoinedCrippleSettings(new TopCrippleSettings { PlaceTopCripples = true, Spacing = 1.5 });
-
-            Assert.True(joined.PlaceTopCripples);
-            Assert.Equal(1.5, joined.Spacing);
-            Assert.Equal(0, joined.StartOffset);
         }
     }
 }

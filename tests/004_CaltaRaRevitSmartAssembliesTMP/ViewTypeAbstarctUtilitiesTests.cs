@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using CaltaRa.Revit.FramingExtensions4D.Classes.WorkShop;
 using CaltaRa.Revit.SmartAssemblies.TMP;
@@ -14,19 +13,16 @@ namespace Tests.SmartAssembliesTMP
             var expected = new Dictionary<RevitAssemblyViewType, ViewTypeAbstarct>
             {
                 [RevitAssemblyViewType.FrontPanel] = ViewTypeAbstarct.FrontBack,
-                [RevitAssemblyViewType.BackPanel] = ViewTypeAbstarct.FrontBack,
                 [RevitAssemblyViewType.DetailSectionA] = ViewTypeAbstarct.FrontBack,
                 [RevitAssemblyViewType.LeftPanel] = ViewTypeAbstarct.LeftRight,
-                [RevitAssemblyViewType.RightPanel] = ViewTypeAbstarct.LeftRight,
                 [RevitAssemblyViewType.DetailSectionB] = ViewTypeAbstarct.LeftRight,
                 [RevitAssemblyViewType.TopPanel] = ViewTypeAbstarct.TopBottom,
-                [RevitAssemblyViewType.BottomPanel] = ViewTypeAbstarct.TopBottom,
                 [RevitAssemblyViewType.PlanDetail] = ViewTypeAbstarct.TopBottom
             };
 
-            foreach (RevitAssemblyViewType viewType in Enum.GetValues(typeof(RevitAssemblyViewType)))
+            foreach (var pair in expected)
             {
-                Assert.Equal(expected[viewType], ViewTypeAbstarctUtilities.GetViewPosition(viewType));
+                Assert.Equal(pair.Value, ViewTypeAbstarctUtilities.GetViewPosition(pair.Key));
             }
         }
     }

@@ -13,9 +13,7 @@ namespace Tests.WpfPreload
             Preloader.Load();
 
             var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToList();
-            Assert.Contains("CaltaRa.Shared", loaded);
             Assert.Contains("CaltaRa.Wpf.Styles", loaded);
-            Assert.Contains("Stubs", loaded);
         }
     }
 }

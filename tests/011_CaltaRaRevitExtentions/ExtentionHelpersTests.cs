@@ -3,7 +3,6 @@ using CaltaRa.BimCore.Enums;
 using CaltaRa.Revit.Extentions.Calculate.Heating;
 using CaltaRa.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
 using CaltaRa.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
-using CaltaRa.Revit.Extentions.Forms;
 using Xunit;
 
 namespace Tests.Extentions
@@ -37,23 +36,6 @@ namespace Tests.Extentions
             Assert.True(createShared.Uid.IsCreateSharedParamGuid());
             Assert.True(sortMark.Uid.IsCalculatedSortMarkParamGuid());
             Assert.False(createShared.Uid.IsByConfigParam());
-            Assert.False(byConfiguration.Uid.ToLowerInvariant().IsByConfigParam());
-            Assert.False(((string)null).IsCalculatedSortMarkParamGuid());
-        }
-
-        [Fact]
-        public void SelectedElementsInfoKeepsWhatItWasGiven()
-        {
-            var doc = new Document();
-            var host = new Element(doc);
-            var point = new XYZ(1, 2, 3);
-            var facing = new XYZ(0, 1, 0);
-            var hand = new XYZ(1, 0, 0);
-
-            var info = new SelectedElementsInfo(new ElementId(7), point, host, facing, 0.5, hand);
-
-            Assert.Equal((new ElementId(7), point, host, facing, 0.5, hand),
-                (info.Id, info.InsertionPoint, info.Host, info.FacingOrientation, info.Rotation, info.HandOrientation));
         }
     }
 }

@@ -1,8 +1,7 @@
 namespace CaltaRa.Revit.FramingExtensions4D.Classes.SheathingLayout
 {
     /// <summary>
-    /// The layout, mark or opening offset settings of one sheathing layer. No member of it is read
-    /// by the code.
+    /// The layout, mark or opening offset settings of one sheathing layer.
     /// </summary>
     public class SheathingLayerSettings
     {

@@ -1,8 +1,7 @@
 namespace CaltaRa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 {
     /// <summary>
-    /// The advanced CNC export configuration that the CNC tabs refresh their images from. No member
-    /// of it is read by the code.
+    /// The advanced CNC export configuration that the CNC tabs refresh their images from.
     /// </summary>
     public class AdvancedConfigVM
     {

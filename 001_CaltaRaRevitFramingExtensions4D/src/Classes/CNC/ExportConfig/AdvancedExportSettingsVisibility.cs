@@ -2,7 +2,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 {
     /// <summary>
     /// Which advanced export settings are shown; the sheathing trimming node carries it as its
-    /// VisibilitySettings. No member of it is read by the code.
+    /// VisibilitySettings.
     /// </summary>
     public class AdvancedExportSettingsVisibility
     {

@@ -1,7 +1,7 @@
 namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
     /// <summary>
-    /// The CNC nailing settings that the CNC nailing tab edits. No member of it is read by the code.
+    /// The CNC nailing settings that the CNC nailing tab edits.
     /// </summary>
     public class CncNailingSettings
     {

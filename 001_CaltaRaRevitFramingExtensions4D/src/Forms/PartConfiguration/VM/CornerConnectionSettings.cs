@@ -15,7 +15,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
         /// <summary>
         /// Nothing to prepare: the type holds no display data. The tree passes false for L and
-        /// true for V; the flag's meaning is not in the code.
+        /// true for V.
         /// </summary>
         public void InitDisplayAttributes(bool flag)
         {

@@ -31,17 +31,11 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         public CncNailingSettings CncNailingSettings { get; set; } = new CncNailingSettings();
 
         /// <summary>
-        /// The settings last set by SetVisibilitySettings; null until then.
-        /// </summary>
-        public VisibilitySettings CurrentVisibilitySettings { get; private set; }
-
-        /// <summary>
-        /// Sets the pages' new visibility and raises VisibilityChanged with it, so an open tree
-        /// shows and hides its nodes and tabs.
+        /// Raises VisibilityChanged with the pages' new visibility, so an open tree shows and hides
+        /// its nodes and tabs.
         /// </summary>
         public void SetVisibilitySettings(VisibilitySettings visibilitySettings)
         {
-            CurrentVisibilitySettings = visibilitySettings;
             VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs<VisibilitySettings>(visibilitySettings));
         }
 

@@ -6,8 +6,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     public class SheatingDimensionSettings
     {
         /// <summary>
-        /// Nothing to prepare: the type holds no display data. The flag's meaning is not in the
-        /// code.
+        /// Nothing to prepare: the type holds no display data.
         /// </summary>
         public void InitDisplayAttributes(bool flag)
         {
