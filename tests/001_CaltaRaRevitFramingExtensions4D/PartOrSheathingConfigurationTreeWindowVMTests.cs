@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using CaltaRa.CommonControls.UI.TreeConfiguration.Classes;
 using CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
@@ -85,6 +86,34 @@ namespace Tests.FramingExtensions4D
             Assert.Equal(new[] { typeof(FreeStartEndInner), typeof(FreeStartEndOuter), typeof(FreeEndStartTabProvider), typeof(FreeEndEndTabProvider) }, Tabs(nodes[7]).Select(t => t.GetType()));
             Assert.Equal(new object[] { config.TConnectionSettings.Settings }, Data(nodes[8]));
             Assert.Equal(new[] { true, true, true, true, true, true, true, true, true, false }, Shown(nodes));
+        }
+
+        private class NotifyingSheathingConfiguration : SheathingConfigurationVM, INotifyPropertyChanged
+        {
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            public void Change() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
+        }
+
+        private class RefreshedTab : TreeViewTabProviderBase
+        {
+            public SheathingConfigurationVM RefreshedWith;
+
+            public void RefreshTabImages(SheathingConfigurationVM settings) => RefreshedWith = settings;
+        }
+
+        [Fact]
+        public void AChangeOnTheConfigurationRefreshesTheTabImagesWithIt()
+        {
+            SetHost(Host.WoodFraming);
+            var config = new NotifyingSheathingConfiguration();
+            var nodes = Build(config);
+            var tab = new RefreshedTab();
+            nodes[0].TabsProvider.Add(tab);
+
+            config.Change();
+
+            Assert.Same(config, tab.RefreshedWith);
         }
 
         [Fact]

@@ -49,9 +49,8 @@ public class SmartAssembliesTreeWindowVM : CaltaRa.CommonControls.UI.TreeConfigu
         {
         }
 
-        // These lines attach the visibility object's own handler, not this class's, so visibility
+        // This line attaches the visibility object's own handler, not this class's, so visibility
         // changes do not refresh tab images through this view model.
-        _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
         _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
         _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 

@@ -142,11 +142,8 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 				_nogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
 				_nogging.TAG = "Nogging"; _nogging.PreviewResourceImage = "Bridging";
 				_nogging2.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
-				_nogging2.TAG = "Nogging";
+				_nogging2.TAG = "Nogging"; _nogging2.PreviewResourceImage = "Bridging";
 			}
-			// This runs for every material and after the switch, so for a floor it replaces the
-			// "FloorBridging" preview that GetFloorInfo built with plain "Bridging".
-			_nogging2.PreviewResourceImage = "Bridging";
 
 			// For non-wall hosts the enum name picks the icon folder. RoofFrame gives
 			// "...\Tree\RoofFrame\Noging.png". Because this comes last, it also replaces the steel

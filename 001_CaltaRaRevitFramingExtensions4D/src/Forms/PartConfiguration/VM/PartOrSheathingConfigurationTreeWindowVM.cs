@@ -1043,7 +1043,8 @@ where T: class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
         {
             // Handler for any property change on the configuration, also called once by hand with
             // null arguments. It walks every tab of every node and looks for a public
-            // RefreshTabImages method by name. Tabs without that method are skipped.
+            // RefreshTabImages method by name and calls it where it takes a part or sheathing
+            // configuration. Tabs without such a method are skipped.
             try
             {
                 foreach (var treeNode in TreeNodes)
@@ -1062,8 +1063,8 @@ where T: class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
                             var methodInfo = tab.GetType().GetMethod("RefreshTabImages");
                             if (methodInfo != null)
                             {
-                                if ( methodInfo.GetType() == typeof(PartConfigurationVM)
-                                   || methodInfo.GetType() == typeof(SheathingConfigurationVM))
+                                if ( methodInfo.GetParameters()[0].ParameterType == typeof(PartConfigurationVM)
+                                   || methodInfo.GetParameters()[0].ParameterType == typeof(SheathingConfigurationVM))
                                 {
                                     methodInfo.Invoke(tab, new object[] {EffectiveConfigurationVm});
                                 }

@@ -9,6 +9,9 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 {
     public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
     {
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
+
         [System.Xml.Serialization.XmlIgnore]
         public BitmapSource PreviewImage { get; set; }
 
@@ -58,9 +61,18 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             var previewImage = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
             if (previewImage != null)
             {
-                // Scales the preview down to 32x32. The HBITMAP from GetHbitmap is never deleted,
-                // and the source Bitmap is not disposed.
-                PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(previewImage.GetHbitmap(), System.IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                // Scales the preview down to 32x32. The BitmapSource holds its own copy, so the
+                // HBITMAP from GetHbitmap is deleted and the source Bitmap disposed afterwards.
+                var hBitmap = previewImage.GetHbitmap();
+                try
+                {
+                    PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, System.IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                    previewImage.Dispose();
+                }
             }
         }
     }

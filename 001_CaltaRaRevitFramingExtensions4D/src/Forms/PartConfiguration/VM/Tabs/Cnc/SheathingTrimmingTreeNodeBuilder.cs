@@ -23,10 +23,9 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc 
         private string _treeImagesBasePath;
 
         /// <summary>
-        /// This field is static, so UsingVisibilitySettings on one builder changes the settings for
-        /// every instance.
+        /// Set by UsingVisibilitySettings on this builder and handed to the node that Provide builds.
         /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
 
         private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView) {
             _mainView = mainView;
