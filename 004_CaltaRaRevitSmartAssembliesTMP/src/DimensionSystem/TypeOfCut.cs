@@ -27,6 +27,6 @@ namespace CaltaRa.Revit.SmartAssemblies.TMP.DimensionSystem
         /// <summary>
         /// Cut
         /// </summary>
-        Cut=3
+        Cut=4
     }
 }
