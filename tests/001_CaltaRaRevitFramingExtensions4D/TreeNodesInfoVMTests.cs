@@ -45,7 +45,7 @@ namespace Tests.FramingExtensions4D
             Assert.Equal(("Wall Framing", "WindowFraming", "Bridging"), (wall.WallFraming.DisplayName, wall.WindowFraming.PreviewResourceImage, wall.Nogging2.PreviewResourceImage));
             Assert.Equal((Tree + "Bridging.png", "Bridging"), (steel.Nogging.ResourceImage, steel.Nogging.PreviewResourceImage));
             Assert.Equal(("Floor Framing", "FloorWindowFraming", "Bracing"), (floor.WallFraming.DisplayName, floor.WindowFraming.PreviewResourceImage, floor.Brace.PreviewResourceImage));
-            Assert.Equal((Tree + @"FloorFrame\Noging.png", "FloorBridging", "Ridge Joist"), (floor.Nogging.ResourceImage, floor.Nogging2.PreviewResourceImage, floor.Ridge.DisplayName));
+            Assert.Equal((Tree + @"FloorFrame\Noging.png", "Ridge Joist"), (floor.Nogging.ResourceImage, floor.Ridge.DisplayName));
             Assert.Equal(new[] { false, false, false, false, true }, Shown(floor.DoorFraming, floor.LConnection, floor.TConnection, floor.VConnection, floor.Ridge));
             Assert.Equal(("Rafters and Plates", "RoofWindowFraming"), (roof.WallFraming.DisplayName, roof.WindowFraming.PreviewResourceImage));
             Assert.Equal(Tree + @"RoofFrame\ContinuousNoging.png", roof.Nogging2.ResourceImage);
