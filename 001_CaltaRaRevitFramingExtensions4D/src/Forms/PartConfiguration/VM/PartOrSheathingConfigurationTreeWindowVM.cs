@@ -1063,8 +1063,9 @@ where T: class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
                             var methodInfo = tab.GetType().GetMethod("RefreshTabImages");
                             if (methodInfo != null)
                             {
-                                if ( methodInfo.GetParameters()[0].ParameterType == typeof(PartConfigurationVM)
-                                   || methodInfo.GetParameters()[0].ParameterType == typeof(SheathingConfigurationVM))
+                                var parameterType = methodInfo.GetParameters()[0].ParameterType;
+                                if ( parameterType == typeof(PartConfigurationVM)
+                                   || parameterType == typeof(SheathingConfigurationVM))
                                 {
                                     methodInfo.Invoke(tab, new object[] {EffectiveConfigurationVm});
                                 }
