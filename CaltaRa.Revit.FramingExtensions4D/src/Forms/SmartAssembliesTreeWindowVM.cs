@@ -63,10 +63,10 @@ public class SmartAssembliesTreeWindowVM : CaltaRa.CommonControls.UI.TreeConfigu
 
         // Runs after all subscriptions, so the refresh at its end sees the final wiring and
         // current settings.
-        TestInit();
+        InitTabs();
     }
 
-    private void TestInit()
+    private void InitTabs()
     {
         #region 1tab
 
@@ -159,13 +159,13 @@ public class SmartAssembliesTreeWindowVM : CaltaRa.CommonControls.UI.TreeConfigu
         {
             foreach (var item in TreeNodes) //node
             {
-                foreach (var item2 in item.TabsProvider) //tab
+                foreach (var tab in item.TabsProvider) //tab
                 {
                     try
                     {
                         // Passes SAS rather than the sender, so a tab always reads the whole
                         // current settings whichever nested object raised the event.
-                        item2.GetType().GetMethod("RefreshTabImages")?.Invoke(item2, new object[] { SAS });
+                        tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new object[] { SAS });
                     }
                     catch
                     {

@@ -87,7 +87,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc 
                 .SetDataContext(configItem).Build();
         }
 
-        public void AddTab(TreeViewTabProviderWithAddRemove tabsProvider) {
+        public void AddTab(TreeViewTabProviderWithAddRemove tabProvider) {
             try {
 
                 // The list is capped at 10 items. A click at 10 does nothing, and since only
@@ -103,7 +103,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc 
 
                 // The new item is an XML clone of the tab's item, which gives it an independent
                 // copy of the settings.
-                var clone = ObjectCopier.CloneXML((tabsProvider.Data as SheetingTrimmingConfig));
+                var clone = ObjectCopier.CloneXML(tabProvider.Data as SheetingTrimmingConfig);
                 if (clone == null) {
                     return;
                 }
@@ -134,7 +134,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc 
         /// <summary>
         /// The last remaining item can never be removed.
         /// </summary>
-        public void RemoveTab(TreeViewTabProviderWithAddRemove tabsProvider) {
+        public void RemoveTab(TreeViewTabProviderWithAddRemove tabProvider) {
             try {
 
                 if (_config.ConfigItems.Count == 1) {
@@ -146,13 +146,13 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc 
                     return;
                 }
 
-                _config.ConfigItems.Remove(tabsProvider.Data as SheetingTrimmingConfig);
+                _config.ConfigItems.Remove(tabProvider.Data as SheetingTrimmingConfig);
 
                 // The index is captured before removal so a neighbouring tab can be selected
                 // afterwards. For example, removing index 2 selects index 1, and removing index 0
                 // selects the new index 0.
-                var index = nodeProvider.TabsProvider.IndexOf(tabsProvider);
-                nodeProvider.TabsProvider.Remove(tabsProvider);
+                var index = nodeProvider.TabsProvider.IndexOf(tabProvider);
+                nodeProvider.TabsProvider.Remove(tabProvider);
                 _mainView.tc.ItemsSource = nodeProvider.TabsProvider;
 
                 _mainView.tc.SelectedIndex = index > 0 ? index - 1 : index;

@@ -84,19 +84,18 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.Templates.FramingDimensioning.
 
         #region Property - helpers
 
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeomentryFrontReadOnly = true;
 
         /// <summary>
-        /// Despite its name, true means the front option is locked on. The backing field name says
-        /// the opposite.
+        /// Despite its name, true means the front option is locked on.
         /// </summary>
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeomentryFrontReadOnly;
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
             }
         }
