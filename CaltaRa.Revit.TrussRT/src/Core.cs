@@ -20,9 +20,8 @@ namespace CaltaRa.Revit.TrussRT
             FamilyInstance fi3DWebGenericRight = null;
             foreach (var element in selection)
             {
-                if (element is FamilyInstance)
+                if (element is FamilyInstance familyInstance)
                 {
-                    FamilyInstance familyInstance = (FamilyInstance)element;
                     if (CaltaRa.Utilities.StringUtils.CompareByLeft(familyInstance.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
                     {
                         fi3DWebGenericRight = familyInstance;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -12,9 +11,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        IList<FailureMessageAccessor> allFails = failuresAccessor.GetFailureMessages();
-
-        foreach (FailureMessageAccessor failure in allFails)
+        foreach (FailureMessageAccessor failure in failuresAccessor.GetFailureMessages())
         {
             // Three or more attempted resolution types means fixes keep failing; stop retrying.
             if (failuresAccessor.GetAttemptedResolutionTypes(failure).Count >= 3)

@@ -466,31 +466,31 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 					r.TConnection.IsVisible = true;
 					break;
 				default:
-					var sString = "Floor";
-					if (ft == FrameHostType.RoofFrame) sString = "Roof";
+					var hostPrefix = "Floor";
+					if (ft == FrameHostType.RoofFrame) hostPrefix = "Roof";
 					// For a roof this gives "...\Tree\Roof_Flooring\Common_Settings.png".
-					r.CommonSettings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Common_Settings.png";
+					r.CommonSettings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 					r.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-					r.WallFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Wall_Framing.png";
-					r.WindowFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Window_Framing.png";
+					r.WallFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+					r.WindowFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
 					r.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-					r.DoorFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Door_Framing.png";
+					r.DoorFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
 					r.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-					r.OpeningFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Opening_Framing.png";
+					r.OpeningFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
 					r.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-					r.LConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\L_Connections.png";
-					r.TConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\T_Connections.png";
-					r.FConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Free_End_Connection.png";
-					r.VConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\V_Connections.png";
-					r.Ridge.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Ridge.png";
+					r.LConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+					r.TConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+					r.FConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+					r.VConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+					r.Ridge.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
 					r.Nogging.PreviewResourceImage = "LogOpeningFrame";
-					r.Nogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Common_Settings.png";
+					r.Nogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 					r.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-					r.Nogging2.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Common_Settings.png";
+					r.Nogging2.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 					r.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-					r.VerticalNogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\FLFlooring.png";
+					r.VerticalNogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
 					r.Nogging2.DisplayName = "Flooring";
-					r.Brace.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Flooring\\Bracing.png";
+					r.Brace.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
 					r.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 					r.WallFraming.IsVisible = true;
 					r.WindowFraming.IsVisible = true;
@@ -508,9 +508,9 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 					r.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
 					// These three icons come from the "<Floor|Roof>Frame" folder, not the
 					// "_Flooring" folder.
-					r.VerAdditionalElements.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "Frame\\AddVer.png";
-					r.HorAdditionalElements.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "Frame\\AddHor.png";
-					r.CutOpenings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "Frame\\CutOpenings.png";
+					r.VerAdditionalElements.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
+					r.HorAdditionalElements.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+					r.CutOpenings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
 					break;
 			}
 			// These visibility rules apply after both branches, so Ridge and Brace are recomputed
@@ -580,24 +580,24 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 			switch (ft)
 			{
 				default:
-					var sString = "Floor";
-					if (ft == FrameHostType.RoofFrame) sString = "Roof";
-					r.CommonSettings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Common_Settings.png";
-					r.WallFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Wall_Framing.png";
-					r.WindowFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Window_Framing.png";
-					r.DoorFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Door_Framing.png";
-					r.OpeningFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Opening_Framing.png";
-					r.LConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\L_Connections.png";
-					r.TConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\T_Connections.png";
-					r.FConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Free_End_Connection.png";
-					r.VConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\V_Connections.png";
-					r.Ridge.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Ridge.png";
-					r.Nogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Noging.png";
-					r.Nogging2.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Noging.png";
+					var hostPrefix = "Floor";
+					if (ft == FrameHostType.RoofFrame) hostPrefix = "Roof";
+					r.CommonSettings.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Common_Settings.png";
+					r.WallFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
+					r.WindowFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
+					r.DoorFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+					r.OpeningFraming.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
+					r.LConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+					r.TConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
+					r.FConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+					r.VConnection.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
+					r.Ridge.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Ridge.png";
+					r.Nogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+					r.Nogging2.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
 					// The vertical-nogging icon comes from the "<Floor|Roof>Frame" folder, not the
 					// "_Batten" one.
-					r.VerticalNogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "Frame\\ContinuousNoging.png";
-					r.Brace.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + sString + "_Batten\\Bracing.png";
+					r.VerticalNogging.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
+					r.Brace.ResourceImage = "pack://application:,,,/CaltaRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Bracing.png";
 					r.CommonSettings.PreviewResourceImage = "BattenWallFrame";
 					r.Nogging.DisplayName = "Batten";
 					r.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -957,18 +957,17 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 											// no stud-type name is found.
 											p.DisplayName = GetTabName(
 											  Ct, p.TAG, p.GroupName, p.StudsType, mt);
-											if (p is NoggingInfoVM)
+											if (p is NoggingInfoVM noggingInfo)
 											{
 												// Adds the index suffix from
 												// GetRomanNumberFromIndexSkipFirst to keep several
 												// nogging rows apart.
 												p.DisplayName += NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
-													((NoggingInfoVM)p).Index);
+													noggingInfo.Index);
 											}
-											if (p is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm)
+											if (p is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
 											{
-												p.DisplayName += ((
-							Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm)p).GetIndexString();
+												p.DisplayName += noggingBlock.GetIndexString();
 											}
 										}
 										// Double-tab openings keep nested parameter lists inside
@@ -989,15 +988,14 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms
 															{
 																item.DisplayName = GetTabName(
 																 Ct, item.TAG, item.GroupName, item.StudsType, mt);
-																if (item is NoggingInfoVM)
+																if (item is NoggingInfoVM noggingInfo)
 																{
 																	item.DisplayName += NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
-																		((NoggingInfoVM)item).Index);
+																		noggingInfo.Index);
 																}
-																if (item is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm)
+																if (item is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
 																{
-																	item.DisplayName += ((
-								Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm)item).GetIndexString();
+																	item.DisplayName += noggingBlock.GetIndexString();
 																}
 															}
 														}

@@ -12,8 +12,7 @@ namespace CaltaRa.ElementUtils
         /// </summary>
         public static IEnumerable<Element> GetSelectionElements(UIDocument uiDoc)
         {
-            Document doc = uiDoc.Document;
-            return uiDoc.Selection.GetElementIds().Select(doc.GetElement).ToList();
+            return uiDoc.Selection.GetElementIds().Select(uiDoc.Document.GetElement).ToList();
         }
     }
 }

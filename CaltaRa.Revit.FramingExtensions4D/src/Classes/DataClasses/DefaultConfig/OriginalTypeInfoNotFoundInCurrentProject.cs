@@ -52,9 +52,7 @@ namespace CaltaRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         }
         public bool IsEqaulTo(SerializedType commonTypeInfo)
         {
-            // The cast to object makes this a plain reference null test that skips any == operator
-            // SerializedType might define.
-            return (object)commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
+            return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
                     commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
         }
     }

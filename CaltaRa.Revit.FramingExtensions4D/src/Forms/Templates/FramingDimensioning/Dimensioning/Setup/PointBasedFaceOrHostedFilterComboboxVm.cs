@@ -13,11 +13,9 @@ namespace CaltaRa.Revit.FramingExtensions4D.Forms.Templates.FramingDimensioning.
         {
             get
             {
-                var userProficiency = GLOBAL_SETTINGS.UserProficiencySmartDimensions;
-
                 // Beginners never see this filter, whatever SetVisibility last stored. The stored
                 // value only applies at other proficiency levels.
-                return userProficiency == CommonControls.UI.UserProficiencyLevel.Beginner ? Visibility.Collapsed : _isVisible;
+                return GLOBAL_SETTINGS.UserProficiencySmartDimensions == CommonControls.UI.UserProficiencyLevel.Beginner ? Visibility.Collapsed : _isVisible;
             }
             // This setter does not raise a change for the proficiency setting, so the view picks
             // up a new proficiency only when IsVisible is raised again.
